@@ -156,7 +156,7 @@ namespace CtlEditorLib
 
 		public System.Int32 BorderStyle { get; set; }
 
-		public System.UInt32 BackgroundColor
+		private System.UInt32 BackgroundColor
 		{
 			get { return IsUseEditBckClr != 0 ? EditorBkColor : OrgBkColor; }
 		}
@@ -264,8 +264,8 @@ namespace CtlEditorLib
 		public void SaveTextToImg(System.String bsPath) { Save(Text, bsPath, ImageFormat.Png); }
 		public void SaveBmpbyText(System.String bsContent, System.String bsPath) { Save(bsContent, bsPath, ImageFormat.Bmp); }
 
-		public void SetColor(System.Int32 cr) { DrawingColor = (System.UInt32)cr; }
-		public void SetCurDrawingColor(System.UInt32 i_uColor) { DrawingColor = i_uColor; }
+		public void SetColor(System.Int32 cr) { DrawingColor = (System.UInt32)cr; Invalidate(); }
+		public void SetCurDrawingColor(System.UInt32 i_uColor) { DrawingColor = i_uColor; Invalidate(); }
 		public void SetEditorBkColor(System.UInt32 dwBkColor) { EditorBkColor = dwBkColor; Invalidate(); }
 		public void GetEditorBckColor(ref System.UInt32 o_ulSelClr) { o_ulSelClr = EditorBkColor; }
 		public void SetOrgBckColor(System.UInt32 i_ulBckClr) { OrgBkColor = i_ulBckClr; Invalidate(); }
