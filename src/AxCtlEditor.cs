@@ -473,10 +473,10 @@ namespace AxCtlEditorLib
 		ocx.GetIsUseEditBckClr(ref o_vbIsUse);
 		}
 
-		public virtual void GetEditorBckColor(ref System.UInt32 o_ulSelClr) 
+		public virtual void GetEditorBckColor(ref System.UInt32 o_ulBckClr) 
 		{
 		if (ocx == null) throw new AxHost.InvalidActiveXStateException("GetEditorBckColor",AxHost.ActiveXInvokeKind.MethodInvoke);
-		ocx.GetEditorBckColor(ref o_ulSelClr);
+		ocx.GetEditorBckColor(ref o_ulBckClr);
 		}
 
 		public virtual void SetOrgBckColor(System.UInt32 i_ulBckClr) 

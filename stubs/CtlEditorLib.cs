@@ -76,7 +76,7 @@ namespace CtlEditorLib
 		void GetEditorSelClr(ref System.UInt32 o_ulSelClr);
 		void SetIsUseEditBckClr(System.Int32 i_vbIsUse);
 		void GetIsUseEditBckClr(ref System.Int32 o_vbIsUse);
-		void GetEditorBckColor(ref System.UInt32 o_ulSelClr);
+		void GetEditorBckColor(ref System.UInt32 o_ulBckClr);
 		void SetOrgBckColor(System.UInt32 i_ulBckClr);
 		void GetOrgBckColor(ref System.UInt32 o_ulBckClr);
 		void SetOrgSelColor(System.UInt32 i_ulSelClr);
@@ -267,7 +267,7 @@ namespace CtlEditorLib
 		public void SetColor(System.Int32 cr) { DrawingColor = (System.UInt32)cr; Invalidate(); }
 		public void SetCurDrawingColor(System.UInt32 i_uColor) { DrawingColor = i_uColor; Invalidate(); }
 		public void SetEditorBkColor(System.UInt32 dwBkColor) { EditorBkColor = dwBkColor; Invalidate(); }
-		public void GetEditorBckColor(ref System.UInt32 o_ulSelClr) { o_ulSelClr = EditorBkColor; }
+		public void GetEditorBckColor(ref System.UInt32 o_ulBckClr) { o_ulBckClr = EditorBkColor; }
 		public void SetOrgBckColor(System.UInt32 i_ulBckClr) { OrgBkColor = i_ulBckClr; Invalidate(); }
 		public void GetOrgBckColor(ref System.UInt32 o_ulBckClr) { o_ulBckClr = OrgBkColor; }
 		public void SetIsUseEditBckClr(System.Int32 i_vbIsUse) { IsUseEditBckClr = i_vbIsUse; Invalidate(); }
