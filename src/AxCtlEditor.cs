@@ -226,10 +226,10 @@ namespace AxCtlEditorLib
 		ocx.GetCurLogBase(ref o_pBaseX,ref o_pBaseY);
 		}
 
-		public virtual void GetFinishState(ref System.Int32 o_pFinishStae) 
+		public virtual void GetFinishState(ref System.Int32 o_pFinishState) 
 		{
 		if (ocx == null) throw new AxHost.InvalidActiveXStateException("GetFinishState",AxHost.ActiveXInvokeKind.MethodInvoke);
-		ocx.GetFinishState(ref o_pFinishStae);
+		ocx.GetFinishState(ref o_pFinishState);
 		}
 
 		public virtual void GetEditorInitScrLocPt(ref System.Int32 o_plScrX,ref System.Int32 o_plScrY) 
@@ -379,10 +379,10 @@ namespace AxCtlEditorLib
 		/// <summary>
 		/// Both arguments are outputs written by the component.
 		/// </summary>
-		public virtual void GetEditorUndoData(ref System.Int32 lppStringklist,ref System.Int32 o_vRet) 
+		public virtual void GetEditorUndoData(ref System.Int32 lppStringList,ref System.Int32 o_vRet) 
 		{
 		if (ocx == null) throw new AxHost.InvalidActiveXStateException("GetEditorUndoData",AxHost.ActiveXInvokeKind.MethodInvoke);
-		ocx.GetEditorUndoData(ref lppStringklist,ref o_vRet);
+		ocx.GetEditorUndoData(ref lppStringList,ref o_vRet);
 		}
 
 		public virtual void SetEscEventStyle(System.Int32 bEscStyle) 
@@ -391,10 +391,10 @@ namespace AxCtlEditorLib
 		ocx.SetEscEventStyle(bEscStyle);
 		}
 
-		public virtual void OnHightlight(System.Int32 i_PiontX,System.Int32 i_PiontY) 
+		public virtual void OnHightlight(System.Int32 i_PointX,System.Int32 i_PointY) 
 		{
 		if (ocx == null) throw new AxHost.InvalidActiveXStateException("OnHightlight",AxHost.ActiveXInvokeKind.MethodInvoke);
-		ocx.OnHightlight(i_PiontX,i_PiontY);
+		ocx.OnHightlight(i_PointX,i_PointY);
 		}
 
 		public virtual void SetClickPoint(System.Int32 pointx,System.Int32 pointy) 

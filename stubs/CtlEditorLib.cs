@@ -38,7 +38,7 @@ namespace CtlEditorLib
 		void GetDirect(ref System.Int32 o_iDirect);
 		void SetEditorInitScrLocPt(System.Int32 i_lScrX,System.Int32 i_lScrY);
 		void GetCurLogBase(ref System.Double o_pBaseX,ref System.Double o_pBaseY);
-		void GetFinishState(ref System.Int32 o_pFinishStae);
+		void GetFinishState(ref System.Int32 o_pFinishState);
 		void GetEditorInitScrLocPt(ref System.Int32 o_plScrX,ref System.Int32 o_plScrY);
 		void GetEditorIniLogLocPt(ref System.Double o_pdInitLogX,ref System.Double o_pdInitLogY);
 		void GetTxtRate(ref System.Double o_dRate);
@@ -61,9 +61,9 @@ namespace CtlEditorLib
 		void RemoveReactor(ICxCtlEditorReactor i_pReactor);
 		void AddMenu(ref _RemotableHandle i_hMenu);
 		void RemoveMenu(ref _RemotableHandle i_hMenu);
-		void GetEditorUndoData(ref System.Int32 lppStringklist,ref System.Int32 o_vRet);
+		void GetEditorUndoData(ref System.Int32 lppStringList,ref System.Int32 o_vRet);
 		void SetEscEventStyle(System.Int32 bEscStyle);
-		void OnHightlight(System.Int32 i_PiontX,System.Int32 i_PiontY);
+		void OnHightlight(System.Int32 i_PointX,System.Int32 i_PointY);
 		void SetClickPoint(System.Int32 pointx,System.Int32 pointy);
 		void ClearKeyStatus(System.Int32 i_lStatus);
 		void GetGiDevice(ref System.Object o_ippGiDevice);
@@ -188,7 +188,7 @@ namespace CtlEditorLib
 		public void SetIsReadOnly(System.Int32 lIsReadOnly) { IsReadOnly = lIsReadOnly; }
 		public void GetIsReadOnly(ref System.Int32 o_plIsReadOnly) { o_plIsReadOnly = IsReadOnly; }
 		public void SetEnterStyle(CX_CTLEDITOR_ENTERSTYLE bEnterStyle) { EnterStyle = bEnterStyle; }
-		public void GetFinishState(ref System.Int32 o_pFinishStae) { o_pFinishStae = FinishState; }
+		public void GetFinishState(ref System.Int32 o_pFinishState) { o_pFinishState = FinishState; }
 		public void ClearKeyStatus(System.Int32 i_lStatus) { FinishState = 0; }
 
 		public void UpdateWndbyKdb(System.String i_bsContent)
@@ -237,9 +237,9 @@ namespace CtlEditorLib
 		public void Undo() { Step(UndoStack, RedoStack); }
 		public void Redo() { Step(RedoStack, UndoStack); }
 
-		public void GetEditorUndoData(ref System.Int32 lppStringklist, ref System.Int32 o_vRet)
+		public void GetEditorUndoData(ref System.Int32 lppStringList, ref System.Int32 o_vRet)
 		{
-			lppStringklist = UndoStack.Count;
+			lppStringList = UndoStack.Count;
 			o_vRet = UndoStack.Count > 0 ? 1 : 0;
 		}
 
@@ -296,7 +296,7 @@ namespace CtlEditorLib
 		public void SetScrBasePt(System.Int32 lx, System.Int32 ly) { ScrBasePt = new Point(lx, ly); }
 		public void SetEditorInitSrcSize(System.Int32 lWidth, System.Int32 lHeight) { InitSrcSize = new Size(lWidth, lHeight); }
 		public void SetEditorCurSrcPositon(System.Int32 i_lLeft, System.Int32 i_lTop, System.Int32 i_lWidth, System.Int32 i_lHeight) { CurSrcPosition = new Rectangle(i_lLeft, i_lTop, i_lWidth, i_lHeight); }
-		public void OnHightlight(System.Int32 i_PiontX, System.Int32 i_PiontY) { HighlightPt = new Point(i_PiontX, i_PiontY); }
+		public void OnHightlight(System.Int32 i_PointX, System.Int32 i_PointY) { HighlightPt = new Point(i_PointX, i_PointY); }
 		public void SetClickPoint(System.Int32 pointx, System.Int32 pointy) { ClickPt = new Point(pointx, pointy); }
 		public void GetDirect(ref System.Int32 o_iDirect) { o_iDirect = 0; }
 
